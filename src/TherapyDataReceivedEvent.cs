@@ -3,9 +3,9 @@ using System.Collections.Generic;
 
 namespace Encore.DAL.Publisher.Events
 {
-    //
-    // Summary:
-    //   An event that is fired when therapy has been downloaded.
+    /// <summary>
+    /// An event that is fired when therapy has been downloaded.
+    /// </summary>
     public class TherapyDataReceivedEvent : AbstractPublishableEvent
     {
         private Guid _interactionGuid;
@@ -22,12 +22,10 @@ namespace Encore.DAL.Publisher.Events
             _patientGuid = patientGuid;
         }
 
-        //
-        // Summary:
-        //   Serializes this event into its keypair format
-        //
-        // Returns:
-        //   An enumeration of keypairs representing this event
+        /// <summary>
+        /// Serializes this event into its keypair format
+        /// </summary>
+        /// <returns>An enumeration of keypairs representing this event</returns>
         public override IEnumerable<KeyValuePair<string, string>> Serialize()
         {
             // Serialize is an iterator, so these pairs are produced only when the result is
